@@ -54,8 +54,11 @@ public class AdsControl : MonoBehaviour {
 
     public void showBannerAd()
     {
-        // Every call creates a new banner without releasing the previous one, and always uses the
+        // Every call destroys the previous banner before creating a new one, and always uses the
         // Android unit id.
+        if (bannerView != null) {
+            bannerView.Destroy();
+        }
         bannerView = new BannerView(BannerAdId_Android, AdSize.Banner, AdPosition.Bottom);
         print("==== lvp AdsControl_showBannerAd");
 
@@ -78,8 +81,10 @@ public class AdsControl : MonoBehaviour {
     public void hideBannerAd() {
 
         
-            // Throws if showBannerAd was never called, because bannerView is still null.
-            bannerView.Hide();
+            // Does nothing if showBannerAd was never called, because bannerView is still null.
+            if (bannerView != null) {
+                bannerView.Hide();
+            }
         
        
     }
@@ -131,14 +136,15 @@ public class AdsControl : MonoBehaviour {
     public void showInterstitial()
     {
         print("==== lvp AdsControl_showInterstitial");
-        // Throws if called before Start has run loadInterstitial. If no ad is ready it starts a
-        // new load instead of waiting for the current one.
+        // Throws if called before Start has run loadInterstitial. If no ad is ready it destroys it
+        // and starts a new load instead of waiting for the current one.
         if (interstitial.IsLoaded())
         {
             interstitial.Show();
         }
         else
         {
+            interstitial.Destroy();
             loadInterstitial();
         }
     }

@@ -22,6 +22,10 @@ namespace GoogleMobileAds.Api {
 		public void Hide() {
 			client.HideBannerView();
 		}
+
+		public void Destroy() {
+			client.DestroyBannerView();
+		}
 	}
 
 	/// <summary>

@@ -209,6 +209,7 @@ public class GameTests {
 			"HandleAdLoaded event received"
 		}, Logs(ads.showInterstitial));
 		Assert.Contains("Banner menu-banner shown at Bottom", Logs(ads.showBannerAd));
+		Assert.Contains("Banner menu-banner destroyed", Logs(ads.showBannerAd));
 		Assert.Equal(new[] { "Banner menu-banner hidden" }, Logs(ads.hideBannerAd));
 	}
 
@@ -217,7 +218,7 @@ public class GameTests {
 		AdsControl ads = new GameObject("AdsControl").AddComponent<AdsControl>();
 		Player.Step(1f / 60);
 		string failed = "HandleFailedToReceiveAd event received with message: no ad unit id";
-		Assert.Equal(new[] { "==== lvp AdsControl_showInterstitial", "==== lvp AdsControl_loadInterstitial 11", failed }, Logs(ads.showInterstitial));
+		Assert.Equal(new[] { "==== lvp AdsControl_showInterstitial", "Interstitial  destroyed", "==== lvp AdsControl_loadInterstitial 11", failed }, Logs(ads.showInterstitial));
 		Assert.Equal(new[] { "==== lvp AdsControl_showBannerAd", failed }, Logs(ads.showBannerAd));
 	}
 }
