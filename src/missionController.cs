@@ -74,11 +74,11 @@ public class missionController : MonoBehaviour {
 		// Must run after the seeding above; an unset key reads as 0 and would reveal no labels.
 		ShowMissionsLabels();
 		
-		playInto();
+		playIntro();
 		
 	}
 	
-	void playInto(){
+	void playIntro(){
 		
 					// Plays only when the "music" key is 0, which is also what GetInt returns when
 					// the key was never set.
