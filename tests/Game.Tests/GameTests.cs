@@ -7,8 +7,8 @@ using Xunit;
 using Object = UnityEngine.Object;
 
 /// <summary>
-/// One test a job of the game's scripts, each through the scenes that the start builds and the
-/// stand-in frame loop, with the branches those jobs rest on.
+/// What the game's scripts do, each through the scenes that the start builds and the stand-in
+/// frame loop, with the branches they rest on.
 /// </summary>
 public class GameTests {
 	readonly StringWriter log = new StringWriter();
